@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace Ixdalin.Ace.CredentialManagement.Contracts;
 
 /// <summary>
