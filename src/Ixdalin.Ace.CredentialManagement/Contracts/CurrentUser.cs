@@ -98,7 +98,7 @@ public class CurrentUser
     /// </summary>
     private static UserRoles? GetRoles(ClaimsPrincipal? claimsPrincipal) =>
         claimsPrincipal == null
-            ? (UserRoles?)null
+            ? null
             : claimsPrincipal
                 .FindAll(x => x.Type == ClaimTypes.Role)
                 .Select(x => x.Value)
